@@ -81,8 +81,8 @@ namespace MUGPDAFingerImportUIDAPLl
                                     Int32 iWidth, 
                                     ref PictureBox oPictureBox)
         {
-            Bitmap pBMP;
-            BitmapData pBMPdata;
+            Bitmap pBMP = null;
+            BitmapData pBMPdata = null;
             unsafe
             {
                 SBGR* pbUnsafe;
@@ -115,12 +115,22 @@ namespace MUGPDAFingerImportUIDAPLl
                     }
 
                     pBMP.UnlockBits(pBMPdata);
+                    pBMPdata = null;
 
                     oPictureBox.Image = pBMP;
 
                 }
                 catch (Exception e)
                 {
+                    // A paint that stopped part way unlocks and frees the bitmap it made.
+                    if (pBMPdata != null)
+                    {
+                        pBMP.UnlockBits(pBMPdata);
+                    }
+                    if (pBMP != null)
+                    {
+                        pBMP.Dispose();
+                    }
                     m_sLastError = "Ll.PaintOneImage: " + e.Message;
                     return 1;
                 }
