@@ -85,7 +85,7 @@ namespace MUGPDAFingerImportUIDAPLl
             BitmapData pBMPdata = null;
             unsafe
             {
-                SBGR* pbUnsafe;
+                SBGR* pScan0;
 
                 // A short buffer or a zero or negative size throws here and ends as return 1 with
                 // the message kept.
@@ -93,14 +93,14 @@ namespace MUGPDAFingerImportUIDAPLl
                 {
                     pBMP = new Bitmap(iWidth, iHeight);
                     pBMPdata = pBMP.LockBits(new Rectangle(0, 0, iWidth, iHeight), ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                    pbUnsafe = (SBGR*)pBMPdata.Scan0.ToPointer();
+                    pScan0 = (SBGR*)pBMPdata.Scan0.ToPointer();
 
                     for (Int32 i = 0; i < iHeight; i++)
                     {
                         // Rows are addressed by Stride, not by iWidth * 3, because 24bpp rows are
                         // padded to a multiple of 4 bytes. A width of 101 gives 303 bytes of
                         // pixels and a stride of 304.
-                        SBGR* pRow = (SBGR*)((byte*)pbUnsafe + i * pBMPdata.Stride);
+                        SBGR* pRow = (SBGR*)((byte*)pScan0 + i * pBMPdata.Stride);
                         for (Int32 j = 0; j < iWidth; j++)
                         {
                             // The source is row-major with no row padding, so it must hold at
