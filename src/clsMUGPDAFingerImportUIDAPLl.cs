@@ -92,7 +92,7 @@ namespace MUGPDAFingerImportUIDAPLl
                 try
                 {
                     pBMP = new Bitmap(iWidth, iHeight);
-                    pBMPdata = pBMP.LockBits(new Rectangle(0, 0, iWidth, iHeight), ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                    pBMPdata = pBMP.LockBits(new Rectangle(0, 0, iWidth, iHeight), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
                     pScan0 = (SBGR*)pBMPdata.Scan0.ToPointer();
 
                     for (Int32 i = 0; i < iHeight; i++)
