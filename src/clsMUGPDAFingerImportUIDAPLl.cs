@@ -1,6 +1,6 @@
 using System; 
 using System.Drawing;                   // the library for working with bitmaps  
-using System.Drawing.Imaging;           // color extraction - the palette 
+using System.Drawing.Imaging;           // locking the bitmap bits - BitmapData, PixelFormat 
 using System.Windows.Forms;             // the library for working with the picture boxes 
 
 
